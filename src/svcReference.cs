@@ -49,6 +49,42 @@ namespace BTSSOAP {
     }
     
     [System.SerializableAttribute()]
+    [Microsoft.XLANGs.BaseTypes.MessageTypeAttribute(Microsoft.XLANGs.BaseTypes.EXLangSAccess.ePublic, Microsoft.XLANGs.BaseTypes.EXLangSMessageInfo.eThirdKind, "System.String", new System.Type[] {
+            typeof(System.String)}, new string[] {
+            "part"}, new System.Type[] {
+            typeof(BTSSOAP.__System_String__)}, 0, "string")]
+    public sealed class __messagetype_System_String : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage {
+        
+        public __System_String__ part;
+        
+        private void __CreatePartWrappers() {
+            this.part = new __System_String__(this, "part", 0);
+            base.AddPart("part", 0, this.part);
+        }
+        
+        public __messagetype_System_String(string msgName, Microsoft.XLANGs.Core.Context ctx) : 
+                base(msgName, ctx) {
+            this.__CreatePartWrappers();
+        }
+    }
+    
+    [System.SerializableAttribute()]
+    public sealed class __BTSSOAP_Sch_InsSQL_InsRoot__ : Microsoft.XLANGs.Core.XSDPart {
+        
+        public __BTSSOAP_Sch_InsSQL_InsRoot__(Microsoft.XLANGs.Core.XMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    [System.SerializableAttribute()]
+    public sealed class __BTSSOAP_Sch_InsSQL_ResRoot__ : Microsoft.XLANGs.Core.XSDPart {
+        
+        public __BTSSOAP_Sch_InsSQL_ResRoot__(Microsoft.XLANGs.Core.XMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+    }
+    
+    [System.SerializableAttribute()]
     [Microsoft.XLANGs.BaseTypes.DotNetPartSchemaAttribute("<?xml version='1.0' encoding='utf-16'?>\n<xs:schema elementFormDefault='qualified' version='mscorlib_x002C__x0020_Version_x003D_2.0.0.0_x002C__x0020_Culture_x003D_neutral_x002C__x0020_PublicKeyToken_x003D_b77a5c561934e089' id='System.String' xmlns:xs='http://www.w3.org/2001/XMLSchema'>\n  <xs:element name='string' nillable='true' type='xs:string' />\n</xs:schema>", "string", null, typeof(string), "")]
     public sealed class __System_String__ : Microsoft.XLANGs.Core.DotNetPart {
         

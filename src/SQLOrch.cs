@@ -674,6 +674,13 @@ namespace BTSSOAP {
                     __ctx1.__InMsg = new BTSSOAP.__messagetype_BTSSOAP_Sch_InsSQL_InsRoot("InMsg", __ctx1);
                     __ctx1.RefMessage(__ctx1.__InMsg);
                     this.AddressbookWS.ReceiveMessage(0, __envelope, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__ctx1.__InMsg)), null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg);
+                    // The activation subscription has delivered its one message and is not
+                    // needed again, so it is torn down like the response subscription.
+                    if (((__rootCtx != null) 
+                                && (__rootCtx.__subWrapper0 != null))) {
+                        __rootCtx.__subWrapper0.Destroy(this, __rootCtx);
+                        __rootCtx.__subWrapper0 = null;
+                    }
                     if (!this.PostProgressInc(__seg, __context, 4)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }

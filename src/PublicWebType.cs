@@ -27,9 +27,7 @@ namespace BTSSOAP {
         
         // Returns a distinct instance built from this one through the copy constructor.
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            BTSSOAP.PublicWebType temp = null;
-            temp = new BTSSOAP.PublicWebType(this);
-            return temp;
+            return new BTSSOAP.PublicWebType(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {

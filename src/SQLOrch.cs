@@ -410,18 +410,17 @@ namespace BTSSOAP {
         // The shared constructor body. Segments 2 and 3 both run in context slot 2: the scope and
         // its catch share the scope context.
         private void ConstructorHelper() {
-            BTSSOAP.SQLOrch i = this;
-            i._segments = new Microsoft.XLANGs.Core.Segment[4];
-            i._segments[0] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment0), 0, 0, 0);
-            i._segments[1] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment1), 1, 1, 1);
-            i._segments[2] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment2), 1, 2, 2);
-            i._segments[3] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment3), 1, 2, 3);
+            this._segments = new Microsoft.XLANGs.Core.Segment[4];
+            this._segments[0] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment0), 0, 0, 0);
+            this._segments[1] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment1), 1, 1, 1);
+            this._segments[2] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment2), 1, 2, 2);
+            this._segments[3] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment3), 1, 2, 3);
             this._Locks = 0;
             this._rootContext = new BTSSOAP.SQLOrch.__SQLOrch_root_0(this);
             // Only the root slot is filled here. Slots 1 and 2 are created when segments 0 and 1
             // start their child contexts.
-            i._stateMgrs = new Microsoft.XLANGs.Core.IStateManager[3];
-            i._stateMgrs[0] = this._rootContext;
+            this._stateMgrs = new Microsoft.XLANGs.Core.IStateManager[3];
+            this._stateMgrs[0] = this._rootContext;
             this.FinalConstruct();
         }
         
@@ -498,22 +497,19 @@ namespace BTSSOAP {
 
         public static System.Type[] InvokedServicesTypes {
             get {
-                System.Type[] types = new System.Type[ 0 ] ;
-                return types;
+                return new System.Type[0];
             }
         }
         
         public static System.Type[] CalledServicesTypes {
             get {
-                System.Type[] types = new System.Type[ 0 ] ;
-                return types;
+                return new System.Type[0];
             }
         }
         
         public static System.Type[] ExecedServicesTypes {
             get {
-                System.Type[] types = new System.Type[ 0 ] ;
-                return types;
+                return new System.Type[0];
             }
         }
         

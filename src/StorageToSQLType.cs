@@ -28,9 +28,7 @@ namespace BTSSOAP {
         // Copies through the copy constructor so the clone shares the port settings but stays a
         // separate object.
         public override Microsoft.XLANGs.Core.PortBase Clone() {
-            BTSSOAP.StorageToSQLType temp = null;
-            temp = new BTSSOAP.StorageToSQLType(this);
-            return temp;
+            return new BTSSOAP.StorageToSQLType(this);
         }
         
         public static System.Collections.Hashtable OperationsInformation {

@@ -10,8 +10,8 @@ namespace BTSSOAP {
         typeof(BTSSOAP.StorageToSQLType)}, new string[] {
         "AddressbookWS",
         "StorageToSQL"}, new System.Type[] {
-        ((System.Type)(null)),
-        ((System.Type)(null))})]
+        null,
+        null})]
     [Microsoft.XLANGs.BaseTypes.ServiceCallTreeAttribute(new System.Type[] {
         }, new System.Type[] {
         }, new System.Type[] {
@@ -300,9 +300,9 @@ namespace BTSSOAP {
         
         public static Microsoft.XLANGs.Core.PortInfo[] _portInfo = new Microsoft.XLANGs.Core.PortInfo[] {
                 new Microsoft.XLANGs.Core.PortInfo(new Microsoft.XLANGs.Core.OperationInfo[] {
-                            BTSSOAP.PublicWebType.InsItem}, typeof(BTSSOAP.SQLOrch).GetField("AddressbookWS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance), Microsoft.XLANGs.BaseTypes.Polarity.implements, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(BTSSOAP.SQLOrch), "AddressbookWS"), ((System.Type)(null))),
+                            BTSSOAP.PublicWebType.InsItem}, typeof(BTSSOAP.SQLOrch).GetField("AddressbookWS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance), Microsoft.XLANGs.BaseTypes.Polarity.implements, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(BTSSOAP.SQLOrch), "AddressbookWS"), null),
                 new Microsoft.XLANGs.Core.PortInfo(new Microsoft.XLANGs.Core.OperationInfo[] {
-                            BTSSOAP.StorageToSQLType.SQLInsItem}, typeof(BTSSOAP.SQLOrch).GetField("StorageToSQL", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance), Microsoft.XLANGs.BaseTypes.Polarity.uses, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(BTSSOAP.SQLOrch), "StorageToSQL"), ((System.Type)(null)))};
+                            BTSSOAP.StorageToSQLType.SQLInsItem}, typeof(BTSSOAP.SQLOrch).GetField("StorageToSQL", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance), Microsoft.XLANGs.BaseTypes.Polarity.uses, false, Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(BTSSOAP.SQLOrch), "StorageToSQL"), null)};
         
         // Each location ties a tracking event to a designer shape id and a scope level. Paired
         // entries mark the start and end of the same shape.
@@ -489,8 +489,8 @@ namespace BTSSOAP {
             get
             {
                 System.Collections.Hashtable table = new System.Collections.Hashtable();
-                table[(System.Object)_portInfo[0].Name] = _portInfo[0];
-                table[(System.Object)_portInfo[1].Name] = _portInfo[1];
+                table[_portInfo[0].Name] = _portInfo[0];
+                table[_portInfo[1].Name] = _portInfo[1];
                 return table;
             }
         }
@@ -528,7 +528,7 @@ namespace BTSSOAP {
                 subsInfo[0] = new System.Object [] {
                     _portInfo[0],
                     0,
-                    ((System.Object[]      )(null)),
+                    null,
                     -1,
                     true
                 };
@@ -625,7 +625,7 @@ namespace BTSSOAP {
         // Body segment. It receives the request, forwards it to storage, runs the try scope that
         // waits for the reply, returns that reply to the caller, and then commits.
         public Microsoft.XLANGs.Core.StopConditions segment1(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Envelope __envelope = ((Microsoft.XLANGs.Core.Envelope)(null));
+            Microsoft.XLANGs.Core.Envelope __envelope = null;
             Microsoft.XLANGs.Core.Segment __seg = this._segments[1];
             Microsoft.XLANGs.Core.Context __context = ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1]));
             BTSSOAP.SQLOrch.__SQLOrch_1 __ctx1 = ((BTSSOAP.SQLOrch.__SQLOrch_1)(this._stateMgrs[1]));
@@ -669,7 +669,7 @@ namespace BTSSOAP {
                     }
                     __ctx1.__InMsg = new BTSSOAP.__messagetype_BTSSOAP_Sch_InsSQL_InsRoot("InMsg", __ctx1);
                     __ctx1.RefMessage(__ctx1.__InMsg);
-                    this.AddressbookWS.ReceiveMessage(0, __envelope, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__ctx1.__InMsg)), null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg);
+                    this.AddressbookWS.ReceiveMessage(0, __envelope, __ctx1.__InMsg, null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg);
                     // The activation subscription has delivered its one message and is not
                     // needed again, so it is torn down like the response subscription.
                     if (((__rootCtx != null) 
@@ -719,7 +719,7 @@ namespace BTSSOAP {
                     // The send hands back a subscription in __subWrapper1, which segment2 later
                     // uses to receive the correlated response. This step must run before the scope
                     // starts.
-                    this.StorageToSQL.SendMessage(0, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__ctx1.__InMsg)), null, null, out __rootCtx.__subWrapper1, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg);
+                    this.StorageToSQL.SendMessage(0, __ctx1.__InMsg, null, null, out __rootCtx.__subWrapper1, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg);
                     if ((stopOn & Microsoft.XLANGs.Core.StopConditions.OutgoingRqst) == 0) {
                         goto case 8;
                     }
@@ -813,7 +813,7 @@ namespace BTSSOAP {
                     }
                     // OutMsg must have been set by segment2. This step is reached only when the
                     // scope completed without the catch path terminating the instance.
-                    this.AddressbookWS.SendMessage(0, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__ctx1.__OutMsg)), null, null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
+                    this.AddressbookWS.SendMessage(0, __ctx1.__OutMsg, null, null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[1])), __seg, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
                     // The web port is closed right after the single response, because this
                     // instance answers exactly one request.
                     if ((this.AddressbookWS != null)) {
@@ -877,7 +877,7 @@ namespace BTSSOAP {
         // Try-scope segment. It waits for the storage reply on the subscription that the send in
         // segment1 created.
         public Microsoft.XLANGs.Core.StopConditions segment2(Microsoft.XLANGs.Core.StopConditions stopOn) {
-            Microsoft.XLANGs.Core.Envelope __envelope = ((Microsoft.XLANGs.Core.Envelope)(null));
+            Microsoft.XLANGs.Core.Envelope __envelope = null;
             Microsoft.XLANGs.Core.Segment __seg = this._segments[2];
             Microsoft.XLANGs.Core.Context __context = ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[2]));
             BTSSOAP.SQLOrch.__SQLOrch_1 __ctx1 = ((BTSSOAP.SQLOrch.__SQLOrch_1)(this._stateMgrs[1]));
@@ -910,7 +910,7 @@ namespace BTSSOAP {
                     }
                     __ctx1.__OutMsg = new BTSSOAP.__messagetype_BTSSOAP_Sch_InsSQL_ResRoot("OutMsg", __ctx1);
                     __ctx1.RefMessage(__ctx1.__OutMsg);
-                    this.StorageToSQL.ReceiveMessage(0, __envelope, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__ctx1.__OutMsg)), null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[2])), __seg);
+                    this.StorageToSQL.ReceiveMessage(0, __envelope, __ctx1.__OutMsg, null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[2])), __seg);
                     if (!this.PostProgressInc(__seg, __context, 3)) {
                         return Microsoft.XLANGs.Core.StopConditions.Paused;
                     }
@@ -1041,7 +1041,7 @@ namespace BTSSOAP {
                     // The fault goes out on the same implemented port and operation as the normal
                     // response. The caller therefore receives either the reply or the fault, never
                     // both, because this path terminates.
-                    this.AddressbookWS.SendFault(0, 0, ((Microsoft.XLANGs.BaseTypes.XLANGMessage)(__ctx1.__FailureMsg)), null, null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[2])), __seg);
+                    this.AddressbookWS.SendFault(0, 0, __ctx1.__FailureMsg, null, null, ((Microsoft.XLANGs.Core.Context)(this._stateMgrs[2])), __seg);
                     if ((stopOn & Microsoft.XLANGs.Core.StopConditions.OutgoingResp) == 0) {
                         goto case 8;
                     }
